@@ -1,0 +1,25 @@
+using HarmonyLib;
+using Newtonsoft.Json;
+using System.IO;
+using TaleWorlds.MountAndBlade;
+
+namespace PrisonerInfluenceGainMod
+{
+    public class PrisonerInfluenceGainModSubModule : MBSubModuleBase
+    {
+        public static float Multiplier { get; set; }
+
+        protected override void OnBeforeInitialModuleScreenSetAsRoot()
+        {
+            using (StreamReader r = File.OpenText(@"../../Modules/PrisonerInfluenceGainMod/bin/Win64_Shipping_Client/settings.json"))
+            {
+                var defintion = new { Multiplier = 1 };
+                string json = r.ReadToEnd();
+                var setting = JsonConvert.DeserializeAnonymousType(json, defintion);
+                Multiplier = setting.Multiplier;
+            }
+
+            Patches.GainKingdomInfluenceActionPatch.DoPatching();
+        }
+    }
+}
