@@ -13,7 +13,7 @@ namespace PrisonerInfluenceGainMod
         {
             using (StreamReader r = File.OpenText(@"../../Modules/PrisonerInfluenceGainMod/bin/Win64_Shipping_Client/settings.json"))
             {
-                var defintion = new { Multiplier = 1 };
+                var defintion = new { Multiplier = 1f };
                 string json = r.ReadToEnd();
                 var setting = JsonConvert.DeserializeAnonymousType(json, defintion);
                 Multiplier = setting.Multiplier;

@@ -15,9 +15,9 @@ namespace TaleWorlds.MountAndBlade
 
         static void Main(string[] args)
         {
-            ((MBSubModuleBase)Assembly.LoadFrom("../../Modules/PrisonerInfluenceGainMod/bin/Win64_Shipping_Client/PrisonerInfluenceGainMod.dll").CreateInstance("PrisonerInfluenceGainMod.PrisonerInfluenceGainModSubModule")).OnBeforeInitialModuleScreenSetAsRoot();
             foreach (string value in args)
             {
+                ((MBSubModuleBase)Assembly.LoadFrom("../../Modules/PrisonerInfluenceGainMod/bin/Win64_Shipping_Client/PrisonerInfluenceGainMod.dll").CreateInstance("PrisonerInfluenceGainMod.PrisonerInfluenceGainModSubModule")).OnBeforeInitialModuleScreenSetAsRoot();
                 GainKingdomInfluenceAction.ApplyForLeavingTroopToGarrison(new Hero(), float.Parse(value));
             }
         }

@@ -11,6 +11,7 @@ namespace PrisonerInfluenceGainMod.Patches
         {
             var harmonyInstance = new Harmony("mod.bannerlord.prisonerinfluencegain");
 
+            harmonyInstance.UnpatchAll(harmonyInstance.Id);
             harmonyInstance.PatchAll();
         }
 
