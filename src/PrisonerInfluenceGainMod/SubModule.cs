@@ -13,9 +13,9 @@ namespace PrisonerInfluenceGainMod
         {
             using (StreamReader r = File.OpenText(@"../../Modules/PrisonerInfluenceGainMod/bin/Win64_Shipping_Client/settings.json"))
             {
-                var defintion = new { Multiplier = 1f };
+                var definition = new { Multiplier = 1f };
                 string json = r.ReadToEnd();
-                var setting = JsonConvert.DeserializeAnonymousType(json, defintion);
+                var setting = JsonConvert.DeserializeAnonymousType(json, definition);
                 Multiplier = setting.Multiplier;
             }
 
